@@ -1,3 +1,4 @@
+using System;
 using NUnit.Framework;
 using System.Web;
 using System.Web.Caching;
@@ -51,6 +52,15 @@ namespace AspCacheDependencyTest
             Assert.AreEqual(aspSqlCacheDependency.Table, "Category");
             AggregateCacheDependency aggregateCacheDependency = aspSqlCacheDependency.GetDependency();
             Assert.IsNotNull(aggregateCacheDependency);
+        }
+        /// <summary>
+        /// Tests that GetDependency makes one dependency for each listed table
+        /// </summary>
+        [Test]
+        public void GetDependencyPerTable()
+        {
+            AggregateCacheDependency aggregateCacheDependency = AspCacheDependencyFactory.CreateDependency("Product").GetDependency();
+            Assert.AreEqual(2, aggregateCacheDependency.GetUniqueID().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length);
         }
     }
 }
