@@ -23,7 +23,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Common.Configuration
         public string Name
         {
             get { return (string)this[nameProperty]; }
-            set { this[nameProperty] = value; }
         }
 
         [ConfigurationProperty(typeProperty)]
