@@ -37,11 +37,12 @@ namespace AspCacheDependency
             // table, all on the same database entry.
             string[] aryTables = strTable.Split(configurationSeparator);
             string tableName;
+            // Each call builds a new aggregate, since a cache entry cannot share its dependency
+            // with another; every table's change expires items cached with it.
+            dependency = new AggregateCacheDependency();
             foreach (string onetable in aryTables)
             {
-                tableName = onetable;
-                // Each call adds to the one aggregate held by this instance, so every table's
-                // change expires items cached with it.
+                tableName = onetable.Trim();
                 dependency.Add(new CacheDependency[]{new SqlCacheDependency(strDatabase, tableName)});
             }
             return dependency;

@@ -28,8 +28,8 @@ namespace AspCacheDependency
 
         protected char[] configurationSeparator = new char[] { ',' };
         /// <summary>
-        /// One aggregate per instance, so calling GetDependency twice adds every table a second
-        /// time to the same aggregate.
+        /// The aggregate last built by GetDependency, which builds a new one on each call, since a
+        /// cache entry cannot share its dependency with another.
         /// </summary>
         protected AggregateCacheDependency dependency = new AggregateCacheDependency();
         
@@ -41,12 +41,13 @@ namespace AspCacheDependency
 
         public AggregateCacheDependency GetDependency()
         {
-            // Items are not trimmed, so "Orders, Items" yields " Items" with its leading space,
-            // and an empty string gives one empty table name.
+            // Items are trimmed, so "Orders, Items" yields "Items", and an empty string gives one
+            // empty table name.
             string [] tables = strTable.Split(configurationSeparator);
+            dependency = new AggregateCacheDependency();
             foreach (string item in tables )
             {
-                dependency.Add(new SqlCacheDependency(strDatabase,item));
+                dependency.Add(new SqlCacheDependency(strDatabase,item.Trim()));
             }
 
             return dependency;

@@ -29,6 +29,19 @@ namespace AspCacheDependencyQueueTest
             Assert.AreEqual(2, CountDependencies(AspCacheDependencyFactory.CreateQueue().GetDependency()));
         }
 
+        /// <summary>
+        /// Tests that a second GetDependency call builds a new aggregate of the listed tables
+        /// </summary>
+        [Test]
+        public void GetDependencyTwice()
+        {
+            AspSqlCacheDependency queue = AspCacheDependencyFactory.CreateQueue();
+            AggregateCacheDependency first = queue.GetDependency();
+            AggregateCacheDependency second = queue.GetDependency();
+            Assert.AreNotSame(first, second);
+            Assert.AreEqual(2, CountDependencies(second));
+        }
+
         private static int CountDependencies(AggregateCacheDependency dependency)
         {
             return dependency.GetUniqueID().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length;

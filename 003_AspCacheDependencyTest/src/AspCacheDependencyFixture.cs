@@ -62,5 +62,17 @@ namespace AspCacheDependencyTest
             AggregateCacheDependency aggregateCacheDependency = AspCacheDependencyFactory.CreateDependency("Product").GetDependency();
             Assert.AreEqual(2, aggregateCacheDependency.GetUniqueID().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length);
         }
+        /// <summary>
+        /// Tests that a second GetDependency call builds a new aggregate of the listed tables
+        /// </summary>
+        [Test]
+        public void GetDependencyTwice()
+        {
+            AspSqlCacheDependency aspSqlCacheDependency = AspCacheDependencyFactory.CreateDependency("Product");
+            AggregateCacheDependency first = aspSqlCacheDependency.GetDependency();
+            AggregateCacheDependency second = aspSqlCacheDependency.GetDependency();
+            Assert.AreNotSame(first, second);
+            Assert.AreEqual(2, second.GetUniqueID().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length);
+        }
     }
 }
