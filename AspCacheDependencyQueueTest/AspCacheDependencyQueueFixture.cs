@@ -6,7 +6,7 @@ using AspCacheDependency;
 namespace AspCacheDependencyQueueTest
 {
     /// <summary>
-    /// Tests the CreateQueue methods of the 002 build against the entries in App.config
+    /// Tests the CreateQueue methods against the entries in App.config
     /// </summary>
     [TestFixture]
     public class AspCacheDependencyQueueFixture
