@@ -21,7 +21,7 @@ namespace AspCacheDependency.Configuration
             AspCacheDependencySettings settings =
                 (AspCacheDependencySettings)
                 configurationSource.GetSection(AspCacheDependencySettings.SectionName);
-            return settings.QueueManageProviders.Get(name);
+            return settings.AspCacheProviders.Get(name);
         }
     }
 }

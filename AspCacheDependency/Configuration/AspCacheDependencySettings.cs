@@ -25,7 +25,7 @@ namespace AspCacheDependency.Configuration
         /// lookup.
         /// </summary>
         public const string SectionName = "AspCacheConfiguration";
-        const string queueProviderProperty = "aspCacheProviders";
+        const string aspCacheProviderProperty = "aspCacheProviders";
         #endregion
 
         #region Properties
@@ -34,12 +34,12 @@ namespace AspCacheDependency.Configuration
         /// Required collection of named entries; each entry's name is the key passed to
         /// CreateDependency.
         /// </summary>
-        [ConfigurationProperty(queueProviderProperty, IsRequired = true)]
-        public NameTypeConfigurationElementCollection<AspCacheDependencyData> QueueManageProviders
+        [ConfigurationProperty(aspCacheProviderProperty, IsRequired = true)]
+        public NameTypeConfigurationElementCollection<AspCacheDependencyData> AspCacheProviders
         {
             get
             {
-                return (NameTypeConfigurationElementCollection<AspCacheDependencyData>)this[queueProviderProperty];
+                return (NameTypeConfigurationElementCollection<AspCacheDependencyData>)this[aspCacheProviderProperty];
             }
         }
         #endregion
