@@ -36,14 +36,12 @@ namespace AspCacheDependency
             // Splits on commas only, so "Orders,Customers" yields two table dependencies, one per
             // table, all on the same database entry.
             string[] aryTables = strTable.Split(configurationSeparator);
-            string tableName;
             // Each call builds a new aggregate, since a cache entry cannot share its dependency
             // with another; every table's change expires items cached with it.
             dependency = new AggregateCacheDependency();
             foreach (string onetable in aryTables)
             {
-                tableName = onetable.Trim();
-                dependency.Add(new CacheDependency[]{new SqlCacheDependency(strDatabase, tableName)});
+                dependency.Add(new CacheDependency[]{new SqlCacheDependency(strDatabase, onetable.Trim())});
             }
             return dependency;
         }
